@@ -55,6 +55,7 @@ test('under en-US the pickers render with their images, help, stylesheet, script
     for (const script of ['RaldaNo.DataPicker.js', 'RaldaNo.DataPicker.Jalali.js', 'RaldaNo.DataPicker.Setup.js', 'DatePicker.Localization/Lozalization.en-US.js'])
         assert.ok(html.includes(`<script src="/RaldaNo/JS/${script}"`), script);
     assert.match(html, /RaldaNoCalendar\.setup\(\{ \ninputField *: "dpDate_tbxSelectedDate",.*\nbutton *: "dpDate_ImgPopupIndicator",.*\nifFormat *: "%Y\/%m\/%d",.*\ndateType\s*: "gregorian"/);
+    assert.match(html, /inputField *: "dpFarsi_tbxSelectedDate"[^}]*dateType\s*: "jalali"/);
 });
 
 test('under fa-IR the picker shows the Shamsi date and sets up a jalali popup', async () => {
@@ -62,4 +63,26 @@ test('under fa-IR the picker shows the Shamsi date and sets up a jalali popup', 
     assert.match(tag(html, 'dpDate_tbxSelectedDate'), new RegExp(`value="${shamsi(today)}"`));
     assert.match(html, /inputField *: "dpDate_tbxSelectedDate"[^}]*dateType\s*: "jalali"/);
     assert.ok(html.includes('<script src="/RaldaNo/JS/DatePicker.Localization/Lozalization.fa-IR.js"'));
+});
+
+test('a postback raises SelectedDateChanged once for a new or emptied date, and the validator needs a date', async () => {
+    const changed = await post('en-US', await get('en-US'), { 'dpDate$tbxSelectedDate': '2027/01/15' });
+    assert.deepEqual([label(changed, 'lblDate'), label(changed, 'lblChanged')], ['2027-01-15', '1']);
+    assert.doesNotMatch(changed, />Please choose a date\.</);
+
+    const same = await post('en-US', changed, {});
+    assert.deepEqual([label(same, 'lblDate'), label(same, 'lblChanged')], ['2027-01-15', '0']);
+
+    const emptied = await post('en-US', same, { 'dpDate$tbxSelectedDate': '' });
+    assert.deepEqual([label(emptied, 'lblDate'), label(emptied, 'lblChanged')], ['none', '1']);
+    assert.match(emptied, /id="rfvDate"[^>]*>Please choose a date\.</);
+});
+
+test('each calendar reads its own text back', async () => {
+    const fa = await post('fa-IR', await get('fa-IR'), { 'dpDate$tbxSelectedDate': '1403/12/30' });
+    assert.equal(label(fa, 'lblDate'), '2025-03-20');
+
+    const en = await post('en-US', await get('en-US'), {});
+    assert.equal(label(en, 'lblFarsi'), '2026-12-10');
+    assert.match(tag(en, 'dpFarsi_tbxSelectedDate'), /value="1405\/09\/19"/);
 });

@@ -62,7 +62,7 @@ namespace RaldaNo.Core.Community.UI.WebControls
 
                 if (!string.IsNullOrEmpty(txt))
                 {
-                    if (DotNetNuke.Services.Localization.Localization.DateType.ToLower() == "f")
+                    if (this.IsFarsiDate)
                         _SelectedDate = EmzFarsiDate.Parse(EmzFarsiDate.DateFormat.ShamsiL, txt).toDate;
 
                     else
@@ -188,6 +188,7 @@ namespace RaldaNo.Core.Community.UI.WebControls
             _TbxSelectedDate.Style[HtmlTextWriterStyle.Width] = "90px !important";
             _TbxSelectedDate.Style["min-width"] = "90px !important";
             _TbxSelectedDate.Attributes["readonly"] = "readonly";
+            _TbxSelectedDate.TextChanged += (sender, e) => this.OnSelectedDateChange(e);
 
             if (this.Required)
                 _TbxSelectedDate.CssClass = "dnnFormRequired";
@@ -279,6 +280,17 @@ namespace RaldaNo.Core.Community.UI.WebControls
             }
         }
 
+        /// <summary>
+        /// true where the date is in the Shamsi calendar, as GetDate shows it
+        /// </summary>
+        private bool IsFarsiDate
+        {
+            get
+            {
+                return this.DateType == DateTypes.FarsiDate || (this.DateType == DateTypes.ByCulture && DotNetNuke.Services.Localization.Localization.DateType.ToLower() == "f");
+            }
+        }
+
         private void renderScript(HtmlTextWriter writer)
         {
             var scriptHolder = new HtmlGenericControl("script");
@@ -302,7 +314,7 @@ namespace RaldaNo.Core.Community.UI.WebControls
             script = script.Replace("{0}", this.ClientID + "__CalendarPopop");
             script = script.Replace("{1}", this._TbxSelectedDate.ClientID);
             script = script.Replace("{2}", this._ImgPopupIndicator.ClientID);
-            script = script.Replace("{3}", DotNetNuke.Services.Localization.Localization.DateType.ToLower() == "f" ? "jalali" : "gregorian");
+            script = script.Replace("{3}", this.IsFarsiDate ? "jalali" : "gregorian");
 
             return "<script type='text/javascript' language='javascript'>" + script + "</script>";
         }
@@ -491,7 +503,7 @@ namespace RaldaNo.Core.Community.UI.WebControls
 
                 if (!string.IsNullOrEmpty(postCollection[postDataKey]))
                 {
-                    if (DotNetNuke.Services.Localization.Localization.DateType.ToLower() == "f")
+                    if (this.IsFarsiDate)
                         _SelectedDate = EmzFarsiDate.Parse(EmzFarsiDate.DateFormat.ShamsiL, postCollection[postDataKey]).toDate;
 
                     else
