@@ -2,6 +2,7 @@
 import { test, before, after } from 'node:test';
 import assert from 'node:assert/strict';
 import { spawn } from 'node:child_process';
+import { chromium } from 'playwright-core';
 
 const port = process.env.TEST_PORT || 8090, url = `http://127.0.0.1:${port}/Default.aspx`;
 const today = new Date(), pad = n => String(n).padStart(2, '0');
@@ -85,4 +86,39 @@ test('each calendar reads its own text back', async () => {
     const en = await post('en-US', await get('en-US'), {});
     assert.equal(label(en, 'lblFarsi'), '2026-12-10');
     assert.match(tag(en, 'dpFarsi_tbxSelectedDate'), /value="1405\/09\/19"/);
+});
+
+test('in a browser the popup writes a picked day into the box, and the clear image empties it', async () => {
+    const browser = await chromium.launch({
+        executablePath: '/usr/bin/chromium',
+        args: ['--headless', '--no-sandbox', '--disable-gpu', '--disable-background-networking', '--disable-component-update', '--disable-sync', '--no-first-run']
+    });
+    try {
+        const page = await browser.newPage({ locale: 'en-US' }), picked = new Date(today.getFullYear(), today.getMonth() + 1, 15);
+        await page.goto(url);
+        await page.click('#dpDate_ImgPopupIndicator');
+        await page.click('.RaldaNoCalendar .nav[data-step="1"]');
+        await page.click('.RaldaNoCalendar td.day >> text="15"');
+        assert.equal(await page.inputValue('#dpDate_tbxSelectedDate'), gregorian(picked));
+        await Promise.all([page.waitForNavigation(), page.click('#btnSubmit')]);
+        assert.equal(await page.textContent('#lblDate'), gregorian(picked).replaceAll('/', '-'));
+        await page.click('#dpDate_ImgClearValue');
+        assert.equal(await page.inputValue('#dpDate_tbxSelectedDate'), '');
+
+        const fa = await browser.newPage({ locale: 'fa-IR' }), [year, month] = shamsi(today).split('/');
+        await fa.goto(url);
+        await fa.click('#dpDate_ImgPopupIndicator');
+        const monthName = new Intl.DateTimeFormat('fa-u-ca-persian', { month: 'long' }).format(today);
+        assert.equal(await fa.textContent('.RaldaNoCalendar .title'), `${monthName} ${year}`);
+        await fa.click('.RaldaNoCalendar td.day >> text="15"');
+        assert.equal(await fa.inputValue('#dpDate_tbxSelectedDate'), `${year}/${month}/15`);
+        await Promise.all([fa.waitForNavigation(), fa.click('#btnSubmit')]);
+        const day = new Date(today);
+        day.setDate(day.getDate() - 31);
+        while (shamsi(day) != `${year}/${month}/15`)
+            day.setDate(day.getDate() + 1);
+        assert.equal(await fa.textContent('#lblDate'), gregorian(day).replaceAll('/', '-'));
+    } finally {
+        await browser.close();
+    }
 });
