@@ -465,8 +465,6 @@ namespace RaldaNo.Core.Community.UI.WebControls
 
             this.AttachCss();
 
-            ClientScriptManager cs = Page.ClientScript;
-
             if (!Page.IsPostBack)
             {
                 _TbxSelectedDate.Text = string.Empty;
